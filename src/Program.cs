@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+namespace RendaVel
+{
+    public static class Program
+    {
+        [STAThread]
+        public static void Main()
+        {
+            Application.Run(new LoginForm());
+        }
+    }
+}

@@ -1,0 +1,87 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace RendaVel.Tests
+{
+    public class LoginFormTests
+    {
+        // Clicks the button and returns the title and message of the MessageBoxCustom that it
+        // opens, closed with its OK button; null when none opened.
+        public static string[] ClickAndReadDialog(Form form, string buttonName)
+        {
+            string[] seen = null;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                MessageBoxCustom box = Application.OpenForms.OfType<MessageBoxCustom>().FirstOrDefault();
+                if (box == null)
+                {
+                    return;
+                }
+                if (seen != null)
+                {
+                    // OK did not close it: close it here so that the test can fail.
+                    seen = null;
+                    box.Close();
+                    return;
+                }
+                seen = new[] { box.Text, box.Controls["titleText"].Text, box.Controls["messageText"].Text };
+                ((Button)box.Controls["okBtn"]).PerformClick();
+            };
+            timer.Start();
+            ((Button)form.Controls[buttonName]).PerformClick();
+            timer.Dispose();
+            return seen;
+        }
+
+        private static string[] GainAccess(LoginForm login, string key)
+        {
+            login.Controls["textBox1"].Text = key;
+            return ClickAndReadDialog(login, "whocaresaboutshortenertogetshittykey");
+        }
+
+        [Fact]
+        public void GainAccessWithAnEmptyFieldFailsWithError2()
+        {
+            using (LoginForm login = new LoginForm())
+            {
+                login.Show();
+                string[] seen = GainAccess(login, "");
+                Assert.Equal(new[] { "GAIN ACCESS FAILED", "GAIN ACCESS FAILED", "ERROR: 0x2\n Exception: You must type a key!" }, seen);
+                Assert.True(login.Visible);
+                Assert.Empty(Application.OpenForms.OfType<Form1>());
+            }
+        }
+
+        [Fact]
+        public void GainAccessWithASpaceFailsWithError3()
+        {
+            using (LoginForm login = new LoginForm())
+            {
+                login.Show();
+                string[] seen = GainAccess(login, "a b");
+                Assert.Equal("GAIN ACCESS FAILED", seen[1]);
+                Assert.StartsWith("ERROR: 0x3\n", seen[2]);
+                Assert.True(login.Visible);
+                Assert.Empty(Application.OpenForms.OfType<Form1>());
+            }
+        }
+
+        [Fact]
+        public void GetKeyShowsError1()
+        {
+            using (LoginForm login = new LoginForm())
+            {
+                login.Show();
+                string[] seen = ClickAndReadDialog(login, "plesaedontclickthisbuttonimnotamoneygrabberbyshortener");
+                Assert.Equal("GET KEY ERROR", seen[1]);
+                Assert.StartsWith("ERROR: 0x1\n", seen[2]);
+                Assert.Empty(Application.OpenForms.OfType<MessageBoxCustom>());
+            }
+        }
+    }
+}
