@@ -21,8 +21,17 @@ namespace RendaVel
             WebClient client = new WebClient();
             // Blocks the constructor until the whole text has downloaded. A failed request throws
             // out of the constructor, so the window is never shown.
-            string changelog = client.DownloadString(@"https://changelog.example/changelog.txt");
+            string changelog = client.DownloadString(ChangelogUrl);
             richTextBox1.Text = changelog;
+        }
+
+        // The changelog's address: CHANGELOG_URL when it is set, else the public one.
+        private static string ChangelogUrl
+        {
+            get
+            {
+                return Environment.GetEnvironmentVariable("CHANGELOG_URL") ?? @"https://changelog.example/changelog.txt";
+            }
         }
 
         [System.Runtime.InteropServices.DllImport("user32.dll")]
@@ -67,7 +76,7 @@ namespace RendaVel
             // If the download below throws, the box stays empty.
             richTextBox1.Clear();
             WebClient client = new WebClient();
-            string changelog = client.DownloadString(@"https://changelog.example/changelog.txt");
+            string changelog = client.DownloadString(ChangelogUrl);
             richTextBox1.Text = changelog;
         }
 

@@ -38,36 +38,20 @@ namespace RendaVel.Tests
             return seen;
         }
 
-        private static string[] GainAccess(LoginForm login, string key)
-        {
-            login.Controls["textBox1"].Text = key;
-            return ClickAndReadDialog(login, "whocaresaboutshortenertogetshittykey");
-        }
-
-        [Fact]
-        public void GainAccessWithAnEmptyFieldFailsWithError2()
+        [Theory]
+        [InlineData("", "ERROR: 0x2\n Exception: You must type a key!")]
+        [InlineData("a b", "ERROR: 0x3\n Exception: The key must not have the space letter!")]
+        public void GainAccessWithAnEmptyKeyOrASpaceFailsAndTheEntryScreenStays(string key, string message)
         {
             using (LoginForm login = new LoginForm())
             {
                 login.Show();
-                string[] seen = GainAccess(login, "");
-                Assert.Equal(new[] { "GAIN ACCESS FAILED", "GAIN ACCESS FAILED", "ERROR: 0x2\n Exception: You must type a key!" }, seen);
+                int opened = Application.OpenForms.OfType<Form1>().Count();
+                login.Controls["textBox1"].Text = key;
+                string[] seen = ClickAndReadDialog(login, "whocaresaboutshortenertogetshittykey");
+                Assert.Equal(new[] { "GAIN ACCESS FAILED", "GAIN ACCESS FAILED", message }, seen);
                 Assert.True(login.Visible);
-                Assert.Empty(Application.OpenForms.OfType<Form1>());
-            }
-        }
-
-        [Fact]
-        public void GainAccessWithASpaceFailsWithError3()
-        {
-            using (LoginForm login = new LoginForm())
-            {
-                login.Show();
-                string[] seen = GainAccess(login, "a b");
-                Assert.Equal("GAIN ACCESS FAILED", seen[1]);
-                Assert.StartsWith("ERROR: 0x3\n", seen[2]);
-                Assert.True(login.Visible);
-                Assert.Empty(Application.OpenForms.OfType<Form1>());
+                Assert.Equal(opened, Application.OpenForms.OfType<Form1>().Count());
             }
         }
 
