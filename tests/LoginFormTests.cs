@@ -9,7 +9,7 @@ namespace RendaVel.Tests
     public class LoginFormTests
     {
         // Clicks the button and returns the title and message of the MessageBoxCustom that it
-        // opens, closed with its OK button; null when none opened.
+        // opens, closed with its OK button; null when none opened or OK left it open.
         public static string[] ClickAndReadDialog(Form form, string buttonName)
         {
             string[] seen = null;
