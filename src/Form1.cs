@@ -18,11 +18,21 @@ namespace RendaVel
         {
             InitializeComponent();
 
-            WebClient client = new WebClient();
-            // Blocks the constructor until the whole text has downloaded. A failed request throws
-            // out of the constructor, so the window is never shown.
-            string changelog = client.DownloadString(ChangelogUrl);
-            richTextBox1.Text = changelog;
+            // Blocks the constructor until the whole text has downloaded. A failed request shows its
+            // error, and the window opens with an empty box.
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    string changelog = client.DownloadString(ChangelogUrl);
+                    richTextBox1.Text = changelog;
+                }
+            }
+            catch (WebException ex)
+            {
+                MessageBoxCustom msgbox = new MessageBoxCustom("CHANGELOG ERROR", "ERROR: 0x4\n Exception: " + ex.Message);
+                msgbox.ShowDialog();
+            }
         }
 
         // The changelog's address: CHANGELOG_URL when it is set, else the public one.
@@ -73,11 +83,21 @@ namespace RendaVel
 
         private void refreshbtn_Click(object sender, EventArgs e)
         {
-            // If the download below throws, the box stays empty.
-            richTextBox1.Clear();
-            WebClient client = new WebClient();
-            string changelog = client.DownloadString(ChangelogUrl);
-            richTextBox1.Text = changelog;
+            // If the download below fails, its error is shown and the box keeps the old text.
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    string changelog = client.DownloadString(ChangelogUrl);
+                    richTextBox1.Clear();
+                    richTextBox1.Text = changelog;
+                }
+            }
+            catch (WebException ex)
+            {
+                MessageBoxCustom msgbox = new MessageBoxCustom("CHANGELOG ERROR", "ERROR: 0x4\n Exception: " + ex.Message);
+                msgbox.ShowDialog();
+            }
         }
 
         private void helpme_Click(object sender, EventArgs e)

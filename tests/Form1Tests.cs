@@ -58,6 +58,18 @@ namespace RendaVel.Tests
         }
 
         [Fact]
+        public void AFailedDownloadShowsItsErrorAndKeepsTheText()
+        {
+            Form1 form = ShowForm1();
+            File.Delete(changelog);
+            string[] seen = LoginFormTests.ClickAndReadDialog(form, "refreshbtn");
+            Assert.Equal("CHANGELOG ERROR", seen[1]);
+            Assert.Equal("2026-12-01: first", form.Controls["richTextBox1"].Text);
+            seen = LoginFormTests.ReadDialog(() => new Form1().Show());
+            Assert.Equal("CHANGELOG ERROR", seen[1]);
+        }
+
+        [Fact]
         public void HelpMeShowsTheHelpDialog()
         {
             Form1 form = ShowForm1();

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -8,9 +9,14 @@ namespace RendaVel.Tests
 {
     public class LoginFormTests
     {
-        // Clicks the button and returns the title and message of the MessageBoxCustom that it
-        // opens, closed with its OK button; null when none opened or OK left it open.
         public static string[] ClickAndReadDialog(Form form, string buttonName)
+        {
+            return ReadDialog(() => ((Button)form.Controls[buttonName]).PerformClick());
+        }
+
+        // Runs the action and returns the title and message of the MessageBoxCustom that it
+        // opens, closed with its OK button; null when none opened or OK left it open.
+        public static string[] ReadDialog(Action action)
         {
             string[] seen = null;
             Timer timer = new Timer();
@@ -33,8 +39,14 @@ namespace RendaVel.Tests
                 ((Button)box.Controls["okBtn"]).PerformClick();
             };
             timer.Start();
-            ((Button)form.Controls[buttonName]).PerformClick();
-            timer.Dispose();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             return seen;
         }
 
