@@ -53,7 +53,7 @@ namespace RendaVel
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
 
-        private void LoginForm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void Form1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Left)
             {
@@ -135,7 +135,7 @@ namespace RendaVel
             this.loginText.TabIndex = 1;
             this.loginText.Text = "Changelog";
             this.loginText.TextAlign = ContentAlignment.MiddleCenter;
-            this.loginText.MouseDown += new MouseEventHandler(this.LoginForm_MouseDown);
+            this.loginText.MouseDown += new MouseEventHandler(this.Form1_MouseDown);
 
             // closeBtn
             this.closeBtn.BackColor = Color.White;
