@@ -67,7 +67,7 @@ namespace RendaVel
             }
             else
             {
-                MessageBoxCustom msgbox = new MessageBoxCustom("SUCESSFULLY GAINED ACCESS [TEMPORARY]", "Who needs the shitty key and shortener? I don't, Here we go!\nKey Typed: " + textBox1.Text + "");
+                MessageBoxCustom msgbox = new MessageBoxCustom("SUCESSFULLY GAINED ACCESS [TEMPORARY]", "Who needs the shitty key and shortener? I don't, Here we go!\nKey Typed: " + textBox1.Text);
                 msgbox.ShowDialog();
                 Form1 mainMenu = new Form1();
                 mainMenu.Show();
